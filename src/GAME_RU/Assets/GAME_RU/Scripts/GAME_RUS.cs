@@ -1,4 +1,5 @@
 using UnityEngine;
+using MAIN_MENU_RUS = MAIN_MENU;
 
 public class GAME_RUS : MonoBehaviour {
 	

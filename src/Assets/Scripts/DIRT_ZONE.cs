@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class DIRT_ZONE : MonoBehaviour {
+	
+	public static bool GRAZZ;
+}
