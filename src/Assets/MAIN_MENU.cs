@@ -534,15 +534,14 @@ if (DRIVER2_ != 0)
         {
 DRIVERS_ALL+=1;
 }
-else if (DRIVER3_ != 0)
+if (DRIVER3_ != 0)
         {
 DRIVERS_ALL+=1;
 }
-else if (DRIVER4_ != 0)
+if (DRIVER4_ != 0)
         {
 DRIVERS_ALL+=1;
 }
-else
 {
 BASE2.GetComponent<SpriteRenderer>().color = new Color(0.6f,0.6f,0.6f,0.9f);
 
@@ -1776,6 +1775,7 @@ if (hit.collider.gameObject == STORY_MESSAGE20_OK)
                             PLAYER_MONEY -= TOTAL_MONEY;
                         }
                         ALL_CARGOS++;
+                        F_REWARD_FASTER_CARGO = 0;
                         PLAYER_XP += TOTAL_XP;
 
 						

@@ -1,5 +1,6 @@
 using UnityEngine;
 using MAIN_MENU_RUS = MAIN_MENU;
+using static GAME;
 
 public class GAME_RUS : MonoBehaviour {
 	
@@ -83,7 +84,6 @@ public class GAME_RUS : MonoBehaviour {
 	public GameObject TRUCK2;
 	public GameObject TRUCK3;
 	public GameObject TRUCK4;
-	public static int REWARD_TEXT;
 	
 	public Terrain TERRAIN;
 	public Material DAY;
@@ -105,9 +105,6 @@ public class GAME_RUS : MonoBehaviour {
 	public GameObject DAY_AMBIENT;
 	public GameObject RAIN_FX;
 	
-	public static int FASTER_MODE;
-	public static int CARGO_LOST;
-	public static int FUEL_IS_OUT;
 	
 	private Transform CURRENT_BASE;
 	
@@ -120,14 +117,7 @@ public class GAME_RUS : MonoBehaviour {
 	private float falied_int;
 	
 	private float slow_mo_time;
-	public static int SLOW_MO;
 	private int NEED_FASTER_RND;
-	public static int REWARG_CARGO;
-	public static int CLOCK_TIME;
-	public static int FASTER_CARGO;
-	public static int NEUSTOYKA;
-	public static int BUSY;
-	public static int FALIED_GAME;
 	int FASTER_REWARD;
 	
 	void Awake(){
