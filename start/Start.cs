@@ -23,7 +23,7 @@ public static class Start
         Engine.Add(LANGUAGE.GAME_LANGUAGE == 1 ? typeof(GAME_RUS) : typeof(GAME));
         Engine.Add(typeof(LightButton));
         Engine.Add(typeof(TIME_));
-        for (int n = 1; n <= 8; n++)
+        for (int n = 1; n <= 8; n++)  // the bases lie around the truck's start, each in its own direction
         {
             Engine.Add(typeof(CHECK_FINISH), "BASE" + n + "_TRIGGER");
             Engine.Find("BASE" + n + "_TRIGGER").transform.position = new Vector3(1000 * MathF.Cos(n), 0, 1000 * MathF.Sin(n));
