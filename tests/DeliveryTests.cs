@@ -32,8 +32,7 @@ public class DeliveryTests : Play
     public void ReachingTheBaseFinishesAndTheMenuReportsTheDelivery()
     {
         Career();
-        ReadLetters();
-        Do("set MAIN_MENU.ENERGY_PLAYER 100", "click CARRER_START_GAME");
+        LoadDelivery();
         if (Shown("NEED_FASTER_IMG"))
         {
             Assert.Equal("no destination is shown", Start.Run("arrive"));

@@ -40,11 +40,17 @@ public abstract class Play
         while ((letter = Enumerable.Range(1, 20).Select(n => "STORY_MESSAGE" + n).FirstOrDefault(Shown)) != null) Do("click " + letter + "_OK");
     }
 
-    // From the career window, with energy refilled: the delivery scene, the express offer declined if it comes.
-    protected static void StartDelivery()
+    // From the career window, its letters read and energy refilled: the delivery scene, the express offer not yet answered.
+    protected static void LoadDelivery()
     {
         ReadLetters();
         Do("set MAIN_MENU.ENERGY_PLAYER 100", "click CARRER_START_GAME");
+    }
+
+    // The delivery scene, the express offer declined if it comes.
+    protected static void StartDelivery()
+    {
+        LoadDelivery();
         if (Shown("NEED_FASTER_IMG")) Do("click NEED_FASTER_NO");
     }
 
@@ -53,8 +59,7 @@ public abstract class Play
     {
         for (int tries = 0; tries < 50; tries++)
         {
-            ReadLetters();
-            Do("set MAIN_MENU.ENERGY_PLAYER 100", "click CARRER_START_GAME");
+            LoadDelivery();
             if (Shown("NEED_FASTER_IMG")) return;
             Do("arrive", "click FINISH_BUTTOn", "click DOSTAVKA_BACK");
         }
