@@ -59,12 +59,14 @@ public static class Start
                 Settle();
                 return "";
             case "set":
-                var name = words[1].Split('.');
-                var type = new[] { typeof(GAME).Assembly, typeof(CarControllerV2).Assembly }.Select(a => a.GetType(name[0])).FirstOrDefault(t => t != null);
-                var field = type?.GetField(name[1], BindingFlags.Public | BindingFlags.Static);
+                var field = Static(words[1]);
                 if (field == null) return "no public static " + words[1];
                 field.SetValue(null, Convert.ChangeType(words[2], field.FieldType, CultureInfo.InvariantCulture));
                 return "";
+            case "get":
+                var read = Static(words[1]);
+                if (read == null) return "no public static " + words[1];
+                return Convert.ToString(read.GetValue(null), CultureInfo.InvariantCulture);
             case "show":
                 var shown = new List<string> { "level " + Engine.Level, "shown: " + string.Join(" ", Engine.Objects.Values.Where(o => o.activeSelf).Select(o => o.name)) };
                 shown.AddRange(Engine.All<TextMesh>().Where(t => t.text != null).Select(t => t.name + ": " + t.text));
@@ -75,6 +77,16 @@ public static class Start
             default:
                 return "unknown command: " + line;
         }
+    }
+
+    // The public static CLASS.FIELD of the game's scripts, or of the stand-ins (Unity's by their own names, such as Time.timeScale).
+    static FieldInfo Static(string classField)
+    {
+        var name = classField.Split('.');
+        if (name.Length != 2) return null;
+        var type = new[] { typeof(GAME).Assembly, typeof(CarControllerV2).Assembly }
+            .Select(a => a.GetType(name[0]) ?? a.GetType("UnityEngine." + name[0])).FirstOrDefault(t => t != null);
+        return type?.GetField(name[1], BindingFlags.Public | BindingFlags.Static);
     }
 
     // Plays frames until one of them leaves the level as it found it, so what a command causes shows.
