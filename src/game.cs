@@ -154,11 +154,11 @@ public class GAME : MonoBehaviour {
         }
         if (CONFIG_EXIT.TEXTURE_QUALITY_ == 1)
         {
-            QualitySettings.currentLevel = QualityLevel.Simple;
+            QualitySettings.currentLevel = QualityLevel.Fast;
         }
         if (CONFIG_EXIT.TEXTURE_QUALITY_ == 2)
         {
-            QualitySettings.currentLevel = QualityLevel.Fast;
+            QualitySettings.currentLevel = QualityLevel.Simple;
         }
 
         //ТЕРРЕЙИН НАСТРОКИ
@@ -247,7 +247,7 @@ public class GAME : MonoBehaviour {
              AudioSource.PlayClipAtPoint(SMS, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
             FASTER_MODE = 1;
 
-            FASTER_CARGO = REWARG_CARGO/100*20;
+            FASTER_CARGO = REWARG_CARGO*20/100;
             NEED_FASTER_IMG.SetActive(true);
         }
         else
@@ -273,7 +273,7 @@ public class GAME : MonoBehaviour {
         TRUCK3.SetActive(false);
         TRUCK4.SetActive(false);
 
-        NEUSTOYKA = REWARG_CARGO/100*20;
+        NEUSTOYKA = REWARG_CARGO*20/100;
 
         if (MAIN_MENU.CURRENT_CAR == 1)
         {
@@ -572,13 +572,14 @@ public class GAME : MonoBehaviour {
 
 
         //SLOW_MO
-        if (CARGO_LOST == 0 & PAUSE_WIN.activeInHierarchy == false & PAUSE_QUIT_WIN.activeInHierarchy == false)
+        if (CARGO_LOST == 0 & FUEL_IS_OUT == 0 & PAUSE_WIN.activeInHierarchy == false & PAUSE_QUIT_WIN.activeInHierarchy == false)
         {
             
             if (slow_mo_time > 0)
             {
                 
                 PC3.enabled = true;
+                Time.timeScale = 0.7f;
                 slow_mo_time -= Time.deltaTime;
                 
                 if (slow_mo_time < 0.1)
@@ -588,7 +589,6 @@ public class GAME : MonoBehaviour {
                     Time.timeScale = 1.5f;
                     
                 }
-                Time.timeScale = 0.7f;
                 
             }
             else
@@ -613,7 +613,7 @@ public class GAME : MonoBehaviour {
         }
 
         // УБИРАЕМ ТАЙМЕР ДОСТАВКИ ЕСЛИ ДОСТАВЛЕНО УСПЕШНО
-        if(FASTER_MODE == 1 && CHECK_FINISH.FINISH_CARGO == 1)
+        if(FASTER_MODE == 1 && CHECK_FINISH.FINISH_CARGO == 2)
         {
             NEED_FASTER_CLOCK.SetActive(false);
         }
@@ -631,7 +631,7 @@ public class GAME : MonoBehaviour {
                     FALIED_GAME = 1;
                    CARGO_LOST_IMG.SetActive(true);
                 }
-                else
+                else if (FASTER_MODE == 0)
                 {
                     CARGO_LOST_IMG.SetActive(true);
                 }

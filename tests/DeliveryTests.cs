@@ -91,7 +91,7 @@ public class DeliveryTests : Play
 
         StartExpressDelivery();
         Do("click NEED_FASTER_AGREE", "set GAME.CLOCK_TIME 1", "wait 4");
-        Assert.True(Shown("NF_FALIED_IMG"));
+        Assert.True(Shown("NF_FALIED_IMG") && !Shown("CARGO_LOST_IMG"));
         Do("click NF_OK");
         Assert.Equal(0, Engine.Level);
 
@@ -142,5 +142,9 @@ public class DeliveryTests : Play
         Assert.True(Shown("DOSTAVKA_NEYSTOYKA"));
         Do("click DOSTAVKA_BACK");
         Assert.Equal(1400, MAIN_MENU.PLAYER_MONEY);
+
+        StartExpressDelivery();
+        Do("click NEED_FASTER_AGREE", "set GAME.CLOCK_TIME 1", "wait 4");
+        Assert.True(Shown("NF_FALIED_IMG") && !Shown("CARGO_LOST_IMG"));
     }
 }

@@ -15,7 +15,9 @@ public class RuleTests : Play
         Assert.Equal("REWARD: 600 RUB", Text("REWARD_3D_TEXT"));
         Assert.True(Shown("NEED_FASTER_CLOCK") && Shown("BASE1_TRIGGER"));
         int money = MAIN_MENU.PLAYER_MONEY;
-        Do("arrive", "click FINISH_BUTTOn");
+        Do("arrive");
+        Assert.False(Shown("NEED_FASTER_CLOCK"));
+        Do("click FINISH_BUTTOn");
         Assert.Equal(("100 RUB", "600 RUB"), (Text("DOSTAVKA_EXPRESS"), Text("DOSTAVKA_TOTAL_MONEY")));
         Do("click DOSTAVKA_BACK");
         Assert.Equal(money + 600, MAIN_MENU.PLAYER_MONEY);
@@ -33,7 +35,14 @@ public class RuleTests : Play
         Career(("DRIVER1_", 1), ("DRIVER2_", 1), ("DRIVER3_", 1), ("DRIVER4_", 1));
         Assert.Equal("DRIVERS: 4 is 4", Text("DRIVERS_STAT"));
         Assert.Equal(new Color(0.6f, 0.6f, 0.6f, 0.9f), Scene("BASE2").GetComponent<SpriteRenderer>().color);
+        Assert.StartsWith("DRIVER4", DriverFourReports());
 
+        Career(("DRIVER4_", 1));
+        Assert.StartsWith("DRIVER4", DriverFourReports());
+    }
+
+    static string DriverFourReports()
+    {
         string report = null;
         for (int i = 0; i < 100 && report?.StartsWith("DRIVER4") != true; i++)
         {
@@ -42,7 +51,7 @@ public class RuleTests : Play
             report = Enumerable.Range(1, 4).SelectMany(n => new[] { "DRIVER" + n + "_CARGO", "DRIVER" + n + "_LOST" }).FirstOrDefault(Shown);
             if (report != null) Do("click " + report + "_OK");
         }
-        Assert.StartsWith("DRIVER4", report);
+        return report;
     }
 
     [Fact]

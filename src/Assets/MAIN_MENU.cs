@@ -473,12 +473,12 @@ if (CUR_DAY != OLD_DAY)
             }
 		}
 
-PlayerPrefs.SetInt("ENERGY", ENERGY_PLAYER);
-
 if(ENERGY_PLAYER>100)
             {
             ENERGY_PLAYER=100;
             }
+
+PlayerPrefs.SetInt("ENERGY", ENERGY_PLAYER);
 
 PlayerPrefs.SetInt("HOUR", CUR_HOUR);
 PlayerPrefs.SetInt("MINUTE", CUR_MINUTE);
@@ -559,7 +559,7 @@ TARGET_PARTICLE.transform.position=BASE1.gameObject.transform.position;
 if(MESSAGES_PRIORITET_1==1)
 {
 
-DRIVER_RAND = Random.Range(1, DRIVERS_ALL+2);
+DRIVER_RAND = Random.Range(1, 5);
 
 
 DRIVER_RAND2 = Random.Range(1, 7);
@@ -913,6 +913,7 @@ if (PLAYER_MONEY < 19999)
                         PlayerPrefs.SetInt("DRIVER1_", 1);
                         PlayerPrefs.SetInt("MONEY", PLAYER_MONEY);
                         DRIVER1_ = 1;
+                        DRIVERS_ALL += 1;
                         return;
                     }
                     if ((hit.collider.gameObject == HIRE_DRIVER) & (show_driver == 2) & (DRIVER2_ == 0) & (PLAYER_MONEY > 13999))
@@ -924,6 +925,7 @@ if (PLAYER_MONEY < 19999)
                         PlayerPrefs.SetInt("DRIVER2_", 1);
                         PlayerPrefs.SetInt("MONEY", PLAYER_MONEY);
                         DRIVER2_ = 1;
+                        DRIVERS_ALL += 1;
 
                         return;
                     }
@@ -936,6 +938,7 @@ if (PLAYER_MONEY < 19999)
                         PlayerPrefs.SetInt("DRIVER3_", 1);
                         PlayerPrefs.SetInt("MONEY", PLAYER_MONEY);
                         DRIVER3_ = 1;
+                        DRIVERS_ALL += 1;
                         return;
                     }
                     if ((hit.collider.gameObject == HIRE_DRIVER) & (show_driver == 4) & (DRIVER4_ == 0) & (PLAYER_MONEY > 19999))
@@ -947,6 +950,7 @@ if (PLAYER_MONEY < 19999)
                         PlayerPrefs.SetInt("DRIVER4_", 1);
                         PlayerPrefs.SetInt("MONEY", PLAYER_MONEY);
                         DRIVER4_ = 1;
+                        DRIVERS_ALL += 1;
 
                         return;
                     }
@@ -2751,11 +2755,12 @@ if (hit.collider.gameObject == FILL_FUEL_OBJ & PLAYER_FUEL < 100 & BUSY_WIN == 0
                         FILLED = 10;
                         AudioSource.PlayClipAtPoint(FILL_FUEL, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
                         PLAYER_FUEL += 10;
-                        PlayerPrefs.SetInt("FUEL", PLAYER_FUEL);
                         if (PLAYER_FUEL > 100)
                         {
                             PLAYER_FUEL = 100;
                         }
+                        PlayerPrefs.SetInt("FUEL", PLAYER_FUEL);
+                        PlayerPrefs.SetInt("MONEY", PLAYER_MONEY);
                         return;
                     }
 

@@ -58,6 +58,8 @@ public class LANGUAGE1 : MonoBehaviour {
 					
 					RUS_MENU.SetActive(true);
 					ENG_MENU.SetActive(false);
+					RUS2.SetActive(true);
+					ENG2.SetActive(false);
 				}
 				
 				if(hit.collider.gameObject == RUS){
@@ -68,6 +70,8 @@ public class LANGUAGE1 : MonoBehaviour {
 					
 					ENG_MENU.SetActive(true);
 					RUS_MENU.SetActive(false);
+					RUS2.SetActive(false);
+					ENG2.SetActive(true);
 				}
 				
 			}

@@ -129,10 +129,10 @@ public class GAME_RUS : MonoBehaviour {
 			QualitySettings.currentLevel = QualityLevel.Fastest;
 		}
 		if(CONFIG_EXIT.TEXTURE_QUALITY_ == 1){
-			QualitySettings.currentLevel = QualityLevel.Simple;
+			QualitySettings.currentLevel = QualityLevel.Fast;
 		}
 		if(CONFIG_EXIT.TEXTURE_QUALITY_ == 2){
-			QualitySettings.currentLevel = QualityLevel.Fast;
+			QualitySettings.currentLevel = QualityLevel.Simple;
 		}
 		//Устанавливаем качество террэйна
 		if(CONFIG_EXIT.TERRAIN_QUALITY_ == 0){
@@ -198,7 +198,7 @@ public class GAME_RUS : MonoBehaviour {
 			BUSY = 1;
 			AudioSource.PlayClipAtPoint(SMS, new Vector3 (Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z)); 
 			FASTER_MODE = 1;
-			FASTER_CARGO = (REWARG_CARGO / 100) * 20;
+			FASTER_CARGO = REWARG_CARGO * 20 / 100;
 			NEED_FASTER_IMG.SetActive(true);
 		}
 		else{
@@ -218,7 +218,7 @@ public class GAME_RUS : MonoBehaviour {
 			TRUCK3.SetActive(false);
 			TRUCK4.SetActive(false);
 			
-			NEUSTOYKA = (REWARG_CARGO / 100) * 20;
+			NEUSTOYKA = REWARG_CARGO * 20 / 100;
 			//выбор моделей машин и их детализаций
 			if(MAIN_MENU_RUS.CURRENT_CAR == 1){
 				TRUCK1.SetActive(true);
@@ -506,16 +506,16 @@ public class GAME_RUS : MonoBehaviour {
 		
 		
 		//эффект для горки, поворотов и кадса (slow-mo)
-		if(CARGO_LOST == 0 & PAUSE_WIN.activeInHierarchy == false & PAUSE_QUIT_WIN.activeInHierarchy == false){
+		if(CARGO_LOST == 0 & FUEL_IS_OUT == 0 & PAUSE_WIN.activeInHierarchy == false & PAUSE_QUIT_WIN.activeInHierarchy == false){
 			if(slow_mo_time > 0){
 				PC3.enabled = true;
+				Time.timeScale = 0.7f;
 				slow_mo_time -= Time.deltaTime;
 				if(slow_mo_time <0.1f){
 					PC3.enabled = false;
 					slow_mo_time = 0;
 					Time.timeScale = 1.5f;
 				}
-				Time.timeScale = 0.7f;
 			}
 			else{
 				PC3.enabled = false;
@@ -533,7 +533,7 @@ public class GAME_RUS : MonoBehaviour {
 		}
 		
 		//если у чела есть время, но он его сделал скрываем таймер для бырости
-		if(FASTER_MODE == 1 && CHECK_FINISH.FINISH_CARGO == 1){
+		if(FASTER_MODE == 1 && CHECK_FINISH.FINISH_CARGO == 2){
 			NEED_FASTER_CLOCK.SetActive(false);
 		}
 		
@@ -546,7 +546,7 @@ public class GAME_RUS : MonoBehaviour {
 					FALIED_GAME = 1;
 					CARGO_LOST_IMG.SetActive(true);
 				}
-				else{
+				else if(FASTER_MODE == 0){
 					CARGO_LOST_IMG.SetActive(true);
 				}
 				
