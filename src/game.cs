@@ -94,7 +94,7 @@ public class GAME : MonoBehaviour {
     public GameObject DESTANATION_3D_TEXT;
     public GameObject REWARD_3D_TEXT;
 
-    int aaa;
+    int QUIT_MODE;
 
 
     public GameObject TRUCK1;
@@ -120,8 +120,6 @@ public class GAME : MonoBehaviour {
     public GameObject DAY_FOG;
     public GameObject NIGHT_FOG;
     public GameObject RAIN_FOG;
-
-    int hh;
 
     public GameObject DAY_LIGHT;
     public GameObject NIGHT_LIGHT;
@@ -260,7 +258,7 @@ public class GAME : MonoBehaviour {
         FALIED_GAME = 0;
         
         CLOCK_TIME = 100; // ТАЙМЕР СКОРОЙ ДОСТАВКИ
-        falied_int = 0;
+        failed_delay = 0;
 
         CARGO_LOST = 0;
 
@@ -308,13 +306,12 @@ public class GAME : MonoBehaviour {
             ANIMALS.SetActive(true);
             RAIN_FX.SetActive(false);
 
-            hh = Random.Range(0, 2);
-            if (hh == 1)
+            if (Random.Range(0, 2) == 1)
             { RenderSettings.skybox = DAY; }
             else
             { RenderSettings.skybox = DAY2; }
             
-            RenderSettings.ambientLight = new Color32(128, 95, 70, 255); ;
+            RenderSettings.ambientLight = new Color32(128, 95, 70, 255);
             RenderSettings.fogDensity = 0.0f;
             RenderSettings.fog = false;
 
@@ -500,9 +497,8 @@ public class GAME : MonoBehaviour {
     public static int NEUSTOYKA;
     public static int BUSY;
     public static int FALIED_GAME;
-    float falied_int;
+    float failed_delay;
     int NEED_FASTER_RND;
-    int asd;
     float slow_mo_time;
     public static int SLOW_MO;
 
@@ -620,12 +616,12 @@ public class GAME : MonoBehaviour {
 
 
         //СООБЩЕНИЕ в проиграли
-        if (falied_int > 0)
+        if (failed_delay > 0)
         {
-            falied_int -= Time.deltaTime;
-            if (falied_int < 0.2)
+            failed_delay -= Time.deltaTime;
+            if (failed_delay < 0.2)
             {
-                falied_int = 0;
+                failed_delay = 0;
                 if (FASTER_MODE == 1 & CLOCK_TIME > 0)
                 {
                     FALIED_GAME = 1;
@@ -649,7 +645,7 @@ public class GAME : MonoBehaviour {
             WAYPOINT.SetActive(false);
             GUI.SetActive(false);
             MOBILE_GUi.SetActive(false);
-            falied_int = 0.5f;
+            failed_delay = 0.5f;
             PC.enabled = true;
             PC2.enabled = true;
             AudioSource.PlayClipAtPoint(FALIED_SND, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
@@ -664,7 +660,7 @@ public class GAME : MonoBehaviour {
             WAYPOINT.SetActive(false);
             GUI.SetActive(false);
             MOBILE_GUi.SetActive(false);
-            falied_int = 0.5f;
+            failed_delay = 0.5f;
             PC.enabled = true;
             PC2.enabled = true;
             AudioSource.PlayClipAtPoint(FALIED_SND, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
@@ -726,7 +722,7 @@ public class GAME : MonoBehaviour {
                 //Пауза в главное меню
                 if (hit.collider.gameObject == PAUSE_MENU)
                 {
-                    aaa = 1;
+                    QUIT_MODE = 1;
                     PAUSE_WIN.SetActive(false);
                     PAUSE_QUIT_WIN.SetActive(true);
                     return;
@@ -735,7 +731,7 @@ public class GAME : MonoBehaviour {
                 //Пауза в десктоп
                 if (hit.collider.gameObject == PAUSE_QUIT)
                 {
-                    aaa = 2;
+                    QUIT_MODE = 2;
                     PAUSE_QUIT_WIN.SetActive(true);
                     PAUSE_WIN.SetActive(false);
                     return;
@@ -746,7 +742,7 @@ public class GAME : MonoBehaviour {
                 {
                     PAUSE_QUIT_WIN.SetActive(false);
                     PAUSE_WIN.SetActive(false);
-                    if (aaa == 1)
+                    if (QUIT_MODE == 1)
                     {
                         CARGO_LOST = 2;
                         MAIN_MENU.F_NEUSTOYKA = NEUSTOYKA;
@@ -754,7 +750,7 @@ public class GAME : MonoBehaviour {
                         Time.timeScale = 1.5f;
                         LOADING_SCREEN.SetActive(true);
                     }
-                    if (aaa == 2)
+                    if (QUIT_MODE == 2)
                     {
                         Application.Quit();
                     }
@@ -797,7 +793,7 @@ public class GAME : MonoBehaviour {
                     Time.timeScale = 1.5f;
                     LOADING_SCREEN.SetActive(true);
 
-                    falied_int = 0;
+                    failed_delay = 0;
                     CARGO_LOST_IMG.SetActive(false);
                     GUI.SetActive(false);
                     MOBILE_GUi.SetActive(false);
@@ -810,7 +806,7 @@ public class GAME : MonoBehaviour {
                     Time.timeScale = 1.5f;
                     LOADING_SCREEN.SetActive(true);
 
-                    falied_int = 0;
+                    failed_delay = 0;
                     NF_FALIED_IMG.SetActive(false);
                     GUI.SetActive(false);
                     MOBILE_GUi.SetActive(false);
@@ -862,8 +858,7 @@ public class GAME : MonoBehaviour {
                     }
 
 
-                    asd = REWARG_CARGO + FASTER_CARGO;
-                    REWARD_3D_TEXT.GetComponent<TextMesh>().text =  "REWARD: "+ asd + " RUB";
+                    REWARD_3D_TEXT.GetComponent<TextMesh>().text =  "REWARD: "+ (REWARG_CARGO + FASTER_CARGO) + " RUB";
 
                     GUI.SetActive(true);
                     MOBILE_GUi.SetActive(true);

@@ -94,7 +94,6 @@ public class GAME_RUS : MonoBehaviour {
 	public GameObject DAY_FOG;
 	public GameObject NIGHT_FOG;
 	public GameObject RAIN_FOG;
-	int hh;
 	
 	public GameObject DAY_LIGHT;
 	public GameObject NIGHT_LIGHT;
@@ -114,11 +113,10 @@ public class GAME_RUS : MonoBehaviour {
 	public BloomAndLensFlares PC4;
 	RaycastHit hit; 
 	
-	private float falied_int;
+	private float failed_delay;
 	
 	private float slow_mo_time;
 	private int NEED_FASTER_RND;
-	int FASTER_REWARD;
 	
 	void Awake(){
 		//турбо для разгона
@@ -208,7 +206,7 @@ public class GAME_RUS : MonoBehaviour {
 		}
 			FALIED_GAME = 0;
 			CLOCK_TIME = 100;
-			falied_int = 0;
+			failed_delay = 0;
 			CARGO_LOST = 0;
 			PC.enabled = false;
 			PC2.enabled = false;
@@ -241,8 +239,7 @@ public class GAME_RUS : MonoBehaviour {
 			if(MAIN_MENU_RUS.PLAYER_TIME == "DAY"){
 				ANIMALS.SetActive(true);
 				RAIN_FX.SetActive(false);
-				hh = Random.Range(0, 2);
-				if(hh == 1){
+				if(Random.Range(0, 2) == 1){
 					RenderSettings.skybox = DAY;
 				}
 				else{
@@ -538,10 +535,10 @@ public class GAME_RUS : MonoBehaviour {
 		}
 		
 		//условие для окончания игры
-		if(falied_int > 0){
-			falied_int -= Time.deltaTime;
-			if(falied_int < 0.2f){
-				falied_int = 0;
+		if(failed_delay > 0){
+			failed_delay -= Time.deltaTime;
+			if(failed_delay < 0.2f){
+				failed_delay = 0;
 				if(FASTER_MODE == 1 & CLOCK_TIME > 0){
 					FALIED_GAME = 1;
 					CARGO_LOST_IMG.SetActive(true);
@@ -563,7 +560,7 @@ public class GAME_RUS : MonoBehaviour {
 			WAYPOINT.SetActive(false);
 			GUI.SetActive(false);
 			MOBILE_GUi.SetActive(false);
-			falied_int = 0.5f;
+			failed_delay = 0.5f;
 			PC.enabled = true;
 			PC2.enabled = true;	
 			AudioSource.PlayClipAtPoint(FALIED_SND, new Vector3 (Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z)); 
@@ -576,7 +573,7 @@ public class GAME_RUS : MonoBehaviour {
 			WAYPOINT.SetActive(false);
 			GUI.SetActive(false);
 			MOBILE_GUi.SetActive(false);
-			falied_int = 0.5f;
+			failed_delay = 0.5f;
 			PC.enabled = true;
 			PC2.enabled = true;	
 			AudioSource.PlayClipAtPoint(FALIED_SND, new Vector3 (Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z)); 
@@ -688,7 +685,7 @@ public class GAME_RUS : MonoBehaviour {
 				if(hit.collider.gameObject == CARGO_LOST_BUTTOn){
 					Time.timeScale = 1.5f;
 					LOADING_SCREEN.SetActive(true);
-					falied_int = 0;
+					failed_delay = 0;
 					CARGO_LOST_IMG.SetActive(false);
 					GUI.SetActive(false);
 					MOBILE_GUi.SetActive(false);
@@ -698,7 +695,7 @@ public class GAME_RUS : MonoBehaviour {
 				if(hit.collider.gameObject == NF_OK){
 					Time.timeScale = 1.5f;
 					LOADING_SCREEN.SetActive(true);
-					falied_int = 0;
+					failed_delay = 0;
 					NF_FALIED_IMG.SetActive(false);
 					GUI.SetActive(false);
 					MOBILE_GUi.SetActive(false);
@@ -738,8 +735,7 @@ public class GAME_RUS : MonoBehaviour {
 					CURRENT_BASE = BASE8_TRIGGER.transform;
 					BASE8_TRIGGER.SetActive(true);
 				}
-					FASTER_REWARD = REWARG_CARGO + FASTER_CARGO;
-					REWARD_3D_TEXT.GetComponent<TextMesh>().text = "Награда: " + FASTER_REWARD + " Руб";
+					REWARD_3D_TEXT.GetComponent<TextMesh>().text = "Награда: " + (REWARG_CARGO + FASTER_CARGO) + " Руб";
 					GUI.SetActive(true);
 					MOBILE_GUi.SetActive(true);
 					NEED_FASTER_IMG.SetActive(false);
