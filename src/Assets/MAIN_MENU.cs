@@ -336,7 +336,7 @@ int PENALTY_DRIVER;
 
 
 
-int rr;
+int DAILY_BONUS_RAND;
 void RESET_ALL()
 {
 
@@ -636,22 +636,22 @@ if ((DAILY_BONUS_ACTIVE == 1) & (CARRER_WIN.activeInHierarchy == false) & (MESSA
 
                 
 
-                if (rr == 1)
+                if (DAILY_BONUS_RAND == 1)
                 {
                     DAILY_HIDE.SetActive(false);
                     CHOOSE1.SetActive(true);
                 }
-                if (rr == 2)
+                if (DAILY_BONUS_RAND == 2)
                 {
                     DAILY_HIDE.SetActive(false);
                     CHOOSE2.SetActive(true);
                 }
-                if (rr == 3)
+                if (DAILY_BONUS_RAND == 3)
                 {
                     DAILY_HIDE.SetActive(false);
                     CHOOSE3.SetActive(true);
                 }
-                if (rr == 4)
+                if (DAILY_BONUS_RAND == 4)
                 {
                     DAILY_HIDE.SetActive(false);
                     CHOOSE4.SetActive(true);
@@ -666,8 +666,8 @@ if ((DAILY_BONUS_ACTIVE == 1) & (CARRER_WIN.activeInHierarchy == false) & (MESSA
 if (Input.GetMouseButtonUp(0))
             {
 
-var aim11 = Camera.main.ScreenPointToRay(Input.mousePosition);
-                if (Physics.Raycast(aim11,out hit))
+var ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+                if (Physics.Raycast(ray,out hit))
                 {
                 
 
@@ -675,17 +675,17 @@ var aim11 = Camera.main.ScreenPointToRay(Input.mousePosition);
                 {
                     DAILY_BONUS_ACTIVE = 0;
 
-                    if (rr == 1)
+                    if (DAILY_BONUS_RAND == 1)
                     {
                         
                         PLAYER_MONEY += 1000;
                     }
-                    if (rr == 2)
+                    if (DAILY_BONUS_RAND == 2)
                     {
                        
                         PLAYER_FUEL = 100;
                     }
-                    if (rr == 3)
+                    if (DAILY_BONUS_RAND == 3)
                     {
                        
                         PLAYER_XP += 50;
@@ -712,7 +712,7 @@ if (PLAYER_XP > 99)
 
                     
 
-                    rr = 0;
+                    DAILY_BONUS_RAND = 0;
                     DAILY_BONUS_ACTIVE = 0;
                     DAILY_BONUS.SetActive(false);
                     PC.enabled=false;
@@ -726,7 +726,7 @@ if (PLAYER_XP > 99)
                     DAILY_SHOW.SetActive(true);
                     PC.enabled=true;
                     AudioSource.PlayClipAtPoint(NEW_LVL, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
-                    rr = Random.Range(1, 4);
+                    DAILY_BONUS_RAND = Random.Range(1, 4);
 
                 }
 
@@ -735,7 +735,7 @@ if (PLAYER_XP > 99)
                     DAILY_SHOW.SetActive(true);
                     PC.enabled=true;
                     AudioSource.PlayClipAtPoint(NEW_LVL, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
-                    rr = Random.Range(1, 4);
+                    DAILY_BONUS_RAND = Random.Range(1, 4);
 
                 }
 
@@ -744,7 +744,7 @@ if (PLAYER_XP > 99)
                     DAILY_SHOW.SetActive(true);
                     PC.enabled=true;
                     AudioSource.PlayClipAtPoint(NEW_LVL, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
-                    rr = Random.Range(1, 4);
+                    DAILY_BONUS_RAND = Random.Range(1, 4);
                 }
                 }
             }
@@ -890,8 +890,8 @@ if (PLAYER_MONEY < 19999)
         if (Input.GetMouseButtonUp(0))
             {
 
-                var aim3 = Camera.main.ScreenPointToRay(Input.mousePosition);
-                if (Physics.Raycast(aim3,out hit))
+                var ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+                if (Physics.Raycast(ray,out hit))
                 {
 
 
@@ -1415,8 +1415,8 @@ if ((STORY_1_SHOW == 0) & (CARRER_WIN.activeInHierarchy == true) & (BUSY_WIN == 
 if (Input.GetMouseButtonUp(0))
             {
 
-                var aim = Camera.main.ScreenPointToRay(Input.mousePosition);
-                if (Physics.Raycast(aim,out hit))
+                var ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+                if (Physics.Raycast(ray,out hit))
                 {
 if (hit.collider.gameObject == STORY_MESSAGE1_OK)
                     {
@@ -2390,8 +2390,8 @@ if (Input.GetMouseButtonUp(0))
             {
 
 
-var aim2 = Camera.main.ScreenPointToRay(Input.mousePosition);
-                if (Physics.Raycast(aim2,out hit))
+var ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+                if (Physics.Raycast(ray,out hit))
                 {
 AudioSource.PlayClipAtPoint(CLICK, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
 
@@ -2487,8 +2487,8 @@ XP_PLAYER.GetComponent<TextMesh>().text = "XP: LEVEL " + PLAYER_LEVEL + " is 25"
 
 if (Input.GetMouseButtonUp(0))
             {
-var aim = Camera.main.ScreenPointToRay(Input.mousePosition);
-                if (Physics.Raycast(aim,out hit))
+var ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+                if (Physics.Raycast(ray,out hit))
                 {
 if (hit.collider.gameObject == BASE1)
                     {
