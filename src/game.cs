@@ -242,7 +242,7 @@ public class GAME : MonoBehaviour {
             GUI.SetActive(false);
             MOBILE_GUi.SetActive(false);
              BUSY = 1;
-             AudioSource.PlayClipAtPoint(SMS, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+             AudioSource.PlayClipAtPoint(SMS, Camera.main.transform.position);
             FASTER_MODE = 1;
 
             FASTER_CARGO = REWARG_CARGO*20/100;
@@ -537,7 +537,7 @@ public class GAME : MonoBehaviour {
         if (CHECK_FINISH.FINISH_CARGO == 1)
         {
             CHECK_FINISH.FINISH_CARGO = 2;
-           AudioSource.PlayClipAtPoint(FINISH_SOUND, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+           AudioSource.PlayClipAtPoint(FINISH_SOUND, Camera.main.transform.position);
 
             WAYPOINT.SetActive(false);
             GUI.SetActive(false);
@@ -603,7 +603,7 @@ public class GAME : MonoBehaviour {
 
         if (SLOW_MO == 1)
         {           
-            AudioSource.PlayClipAtPoint(ECHO, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+            AudioSource.PlayClipAtPoint(ECHO, Camera.main.transform.position);
             slow_mo_time = 1;
             SLOW_MO = 0; 
         }
@@ -648,7 +648,7 @@ public class GAME : MonoBehaviour {
             failed_delay = 0.5f;
             PC.enabled = true;
             PC2.enabled = true;
-            AudioSource.PlayClipAtPoint(FALIED_SND, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+            AudioSource.PlayClipAtPoint(FALIED_SND, Camera.main.transform.position);
             CARGO_LOST = 2;
             Time.timeScale = 0.1f;
             CLOCK_TIME = 0;
@@ -663,7 +663,7 @@ public class GAME : MonoBehaviour {
             failed_delay = 0.5f;
             PC.enabled = true;
             PC2.enabled = true;
-            AudioSource.PlayClipAtPoint(FALIED_SND, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+            AudioSource.PlayClipAtPoint(FALIED_SND, Camera.main.transform.position);
             CARGO_LOST = 2;
             Time.timeScale = 0.1f;
             MAIN_MENU.F_NEUSTOYKA = NEUSTOYKA;
@@ -678,7 +678,7 @@ public class GAME : MonoBehaviour {
             
 
             Time.timeScale = 0.2f;
-            AudioSource.PlayClipAtPoint(FUEL_OUT_SND, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+            AudioSource.PlayClipAtPoint(FUEL_OUT_SND, Camera.main.transform.position);
             WAYPOINT.SetActive(false);
             FUEL_IS_OUT = 2;
             FUEL_OUT_IMG.SetActive(true);
@@ -687,7 +687,7 @@ public class GAME : MonoBehaviour {
        
         if (Input.GetMouseButtonUp(0))
         {
-            AudioSource.PlayClipAtPoint(CLICK, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+            AudioSource.PlayClipAtPoint(CLICK, Camera.main.transform.position);
             Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 
             if (Physics.Raycast(ray, out hit))

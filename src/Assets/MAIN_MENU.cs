@@ -708,7 +708,7 @@ if (PLAYER_XP > 99)
                     PlayerPrefs.SetInt("FUEL", PLAYER_FUEL);
 
 
-                    AudioSource.PlayClipAtPoint(CLICK, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+                    AudioSource.PlayClipAtPoint(CLICK, Camera.main.transform.position);
 
                     
 
@@ -725,7 +725,7 @@ if (PLAYER_XP > 99)
                 {
                     DAILY_SHOW.SetActive(true);
                     PC.enabled=true;
-                    AudioSource.PlayClipAtPoint(NEW_LVL, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+                    AudioSource.PlayClipAtPoint(NEW_LVL, Camera.main.transform.position);
                     DAILY_BONUS_RAND = Random.Range(1, 4);
 
                 }
@@ -734,7 +734,7 @@ if (PLAYER_XP > 99)
                 {
                     DAILY_SHOW.SetActive(true);
                     PC.enabled=true;
-                    AudioSource.PlayClipAtPoint(NEW_LVL, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+                    AudioSource.PlayClipAtPoint(NEW_LVL, Camera.main.transform.position);
                     DAILY_BONUS_RAND = Random.Range(1, 4);
 
                 }
@@ -743,7 +743,7 @@ if (PLAYER_XP > 99)
                 {
                     DAILY_SHOW.SetActive(true);
                     PC.enabled=true;
-                    AudioSource.PlayClipAtPoint(NEW_LVL, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+                    AudioSource.PlayClipAtPoint(NEW_LVL, Camera.main.transform.position);
                     DAILY_BONUS_RAND = Random.Range(1, 4);
                 }
                 }
@@ -907,7 +907,7 @@ if (PLAYER_MONEY < 19999)
                     if ((hit.collider.gameObject == HIRE_DRIVER) & (show_driver == 1) & (DRIVER1_ == 0) & (PLAYER_MONEY > 9999))
                     {
 
-                        AudioSource.PlayClipAtPoint(NEW_LVL, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+                        AudioSource.PlayClipAtPoint(NEW_LVL, Camera.main.transform.position);
                         PLAYER_MONEY -= 10000;
 
                         PlayerPrefs.SetInt("DRIVER1_", 1);
@@ -919,7 +919,7 @@ if (PLAYER_MONEY < 19999)
                     if ((hit.collider.gameObject == HIRE_DRIVER) & (show_driver == 2) & (DRIVER2_ == 0) & (PLAYER_MONEY > 13999))
                     {
 
-                        AudioSource.PlayClipAtPoint(NEW_LVL, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+                        AudioSource.PlayClipAtPoint(NEW_LVL, Camera.main.transform.position);
                         PLAYER_MONEY -= 14000;
 
                         PlayerPrefs.SetInt("DRIVER2_", 1);
@@ -932,7 +932,7 @@ if (PLAYER_MONEY < 19999)
                     if ((hit.collider.gameObject == HIRE_DRIVER) & (show_driver == 3) & (DRIVER3_ == 0) & (PLAYER_MONEY > 17999))
                     {
 
-                        AudioSource.PlayClipAtPoint(NEW_LVL, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+                        AudioSource.PlayClipAtPoint(NEW_LVL, Camera.main.transform.position);
                         PLAYER_MONEY -= 18000;
 
                         PlayerPrefs.SetInt("DRIVER3_", 1);
@@ -944,7 +944,7 @@ if (PLAYER_MONEY < 19999)
                     if ((hit.collider.gameObject == HIRE_DRIVER) & (show_driver == 4) & (DRIVER4_ == 0) & (PLAYER_MONEY > 19999))
                     {
 
-                        AudioSource.PlayClipAtPoint(NEW_LVL, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+                        AudioSource.PlayClipAtPoint(NEW_LVL, Camera.main.transform.position);
                         PLAYER_MONEY -= 20000;
 
                         PlayerPrefs.SetInt("DRIVER4_", 1);
@@ -1100,7 +1100,7 @@ if (MESSAGES_PRIORITET_1 == 1)
             if (DRIVER_RAND2 == 1)
             {
                 DRIVER1_LOST.SetActive(true);
-                AudioSource.PlayClipAtPoint(BASE_NO_SND, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+                AudioSource.PlayClipAtPoint(BASE_NO_SND, Camera.main.transform.position);
                 DRIVER_DOXOD = 0;
 
                 PENALTY_DRIVER = Random.Range(200,400);
@@ -1112,7 +1112,7 @@ if (MESSAGES_PRIORITET_1 == 1)
             else
             {
                 
-                AudioSource.PlayClipAtPoint(NEW_LVL, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+                AudioSource.PlayClipAtPoint(NEW_LVL, Camera.main.transform.position);
                 CARRER_WIN.SetActive(false);
                 BUSY_WIN = 1;
                 DRIVER1_DOXOD.GetComponent<TextMesh>().text = "TOTAL Earned: " + DRIVER_DOXOD + " RUB";
@@ -1127,7 +1127,7 @@ if (MESSAGES_PRIORITET_1 == 0 & MESSAGES_PRIORITET_1 == 0 & DRIVER_RAND == 2 & M
             if (DRIVER_RAND2 == 1)
             {
                 DRIVER2_LOST.SetActive(true);
-                AudioSource.PlayClipAtPoint(BASE_NO_SND, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+                AudioSource.PlayClipAtPoint(BASE_NO_SND, Camera.main.transform.position);
                 DRIVER_DOXOD = 0;
                 PENALTY_DRIVER = Random.Range(500,600);
                 DRIVER2_DOXOD.GetComponent<TextMesh>().text = "PENALTY: " + PENALTY_DRIVER + " RUB";
@@ -1138,7 +1138,7 @@ if (MESSAGES_PRIORITET_1 == 0 & MESSAGES_PRIORITET_1 == 0 & DRIVER_RAND == 2 & M
             else
             {
                
-                AudioSource.PlayClipAtPoint(NEW_LVL, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+                AudioSource.PlayClipAtPoint(NEW_LVL, Camera.main.transform.position);
                 CARRER_WIN.SetActive(false);
                 BUSY_WIN = 1;
                 DRIVER2_DOXOD.GetComponent<TextMesh>().text = "TOTAL Earned: " + DRIVER_DOXOD + " RUB";
@@ -1153,7 +1153,7 @@ if (MESSAGES_PRIORITET_1 == 0 & MESSAGES_PRIORITET_1 == 0 & DRIVER_RAND == 3 & M
             if (DRIVER_RAND2 == 1)
             {
                 DRIVER3_LOST.SetActive(true);
-                AudioSource.PlayClipAtPoint(BASE_NO_SND, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+                AudioSource.PlayClipAtPoint(BASE_NO_SND, Camera.main.transform.position);
                 DRIVER_DOXOD = 0;
                 PENALTY_DRIVER = Random.Range(700,800);
                 DRIVER3_DOXOD.GetComponent<TextMesh>().text = "PENALTY: " + PENALTY_DRIVER + " RUB";
@@ -1164,7 +1164,7 @@ if (MESSAGES_PRIORITET_1 == 0 & MESSAGES_PRIORITET_1 == 0 & DRIVER_RAND == 3 & M
             else
             {
                 
-                AudioSource.PlayClipAtPoint(NEW_LVL, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+                AudioSource.PlayClipAtPoint(NEW_LVL, Camera.main.transform.position);
                 CARRER_WIN.SetActive(false);
                 BUSY_WIN = 1;
                 DRIVER3_DOXOD.GetComponent<TextMesh>().text = "TOTAL Earned: " + DRIVER_DOXOD + " RUB";
@@ -1179,7 +1179,7 @@ if (MESSAGES_PRIORITET_1 == 0 & MESSAGES_PRIORITET_1 == 0 & DRIVER_RAND == 4 & M
             if (DRIVER_RAND2 == 1)
             {
                 DRIVER4_LOST.SetActive(true);
-                AudioSource.PlayClipAtPoint(BASE_NO_SND, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+                AudioSource.PlayClipAtPoint(BASE_NO_SND, Camera.main.transform.position);
                 DRIVER_DOXOD = 0;
                 PENALTY_DRIVER = Random.Range(900,1000);
                 DRIVER4_DOXOD.GetComponent<TextMesh>().text = "PENALTY: " + PENALTY_DRIVER + " RUB";
@@ -1190,7 +1190,7 @@ if (MESSAGES_PRIORITET_1 == 0 & MESSAGES_PRIORITET_1 == 0 & DRIVER_RAND == 4 & M
             else
             {
 
-                AudioSource.PlayClipAtPoint(NEW_LVL, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+                AudioSource.PlayClipAtPoint(NEW_LVL, Camera.main.transform.position);
                 CARRER_WIN.SetActive(false);
                 BUSY_WIN = 1;
                 DRIVER4_DOXOD.GetComponent<TextMesh>().text = "TOTAL Earned: " + DRIVER_DOXOD + " RUB";
@@ -1202,7 +1202,7 @@ if (MESSAGES_PRIORITET_1 == 0 & MESSAGES_PRIORITET_1 == 0 & DRIVER_RAND == 4 & M
 if ((MESSAGES_PRIORITET_2 == 1) & (MESSAGES_PRIORITET_1 == 0) & !NEW_LEVEL_XP.activeInHierarchy & !DAILY_BONUS.activeInHierarchy)
         {
             NEW_LEVEL_XP.SetActive(true);
-            AudioSource.PlayClipAtPoint(NEW_LVL, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+            AudioSource.PlayClipAtPoint(NEW_LVL, Camera.main.transform.position);
             CARRER_WIN.SetActive(false);
             BUSY_WIN = 1;
         }
@@ -1211,7 +1211,7 @@ if ((STORY_1_SHOW == 0) & (CARRER_WIN.activeInHierarchy == true) & (BUSY_WIN == 
         & (MESSAGES_PRIORITET_1 == 0) & (MESSAGES_PRIORITET_3 == 0) & !DAILY_BONUS.activeInHierarchy)
         {
             STORY_MESSAGE1.SetActive(true);
-            AudioSource.PlayClipAtPoint(LETTER, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+            AudioSource.PlayClipAtPoint(LETTER, Camera.main.transform.position);
             CARRER_WIN.SetActive(false);
             BUSY_WIN = 1;
             STORY_1_SHOW = 1;
@@ -1222,7 +1222,7 @@ if ((STORY_1_SHOW == 0) & (CARRER_WIN.activeInHierarchy == true) & (BUSY_WIN == 
         & (MESSAGES_PRIORITET_1 == 0) & (MESSAGES_PRIORITET_3 == 0) & !DAILY_BONUS.activeInHierarchy & (PLAYER_LEVEL == 2))
         {
             STORY_MESSAGE2.SetActive(true);
-            AudioSource.PlayClipAtPoint(LETTER, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+            AudioSource.PlayClipAtPoint(LETTER, Camera.main.transform.position);
             CARRER_WIN.SetActive(false);
             BUSY_WIN = 1;
             STORY_2_SHOW = 1;
@@ -1232,7 +1232,7 @@ if ((STORY_1_SHOW == 0) & (CARRER_WIN.activeInHierarchy == true) & (BUSY_WIN == 
         & (MESSAGES_PRIORITET_1 == 0) & (MESSAGES_PRIORITET_3 == 0) & !DAILY_BONUS.activeInHierarchy & (PLAYER_LEVEL == 5))
         {
             STORY_MESSAGE3.SetActive(true);
-            AudioSource.PlayClipAtPoint(LETTER, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+            AudioSource.PlayClipAtPoint(LETTER, Camera.main.transform.position);
             CARRER_WIN.SetActive(false);
             BUSY_WIN = 1;
             STORY_3_SHOW = 1;
@@ -1242,7 +1242,7 @@ if ((STORY_1_SHOW == 0) & (CARRER_WIN.activeInHierarchy == true) & (BUSY_WIN == 
         & (MESSAGES_PRIORITET_1 == 0) & (MESSAGES_PRIORITET_3 == 0) & !DAILY_BONUS.activeInHierarchy & (PLAYER_LEVEL == 8))
         {
             STORY_MESSAGE4.SetActive(true);
-            AudioSource.PlayClipAtPoint(LETTER, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+            AudioSource.PlayClipAtPoint(LETTER, Camera.main.transform.position);
             CARRER_WIN.SetActive(false);
             BUSY_WIN = 1;
             STORY_4_SHOW = 1;
@@ -1252,7 +1252,7 @@ if ((STORY_1_SHOW == 0) & (CARRER_WIN.activeInHierarchy == true) & (BUSY_WIN == 
         & (MESSAGES_PRIORITET_1 == 0) & (MESSAGES_PRIORITET_3 == 0) & !DAILY_BONUS.activeInHierarchy & (PLAYER_LEVEL == 10))
         {
             STORY_MESSAGE5.SetActive(true);
-            AudioSource.PlayClipAtPoint(LETTER, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+            AudioSource.PlayClipAtPoint(LETTER, Camera.main.transform.position);
             CARRER_WIN.SetActive(false);
             BUSY_WIN = 1;
             STORY_5_SHOW = 1;
@@ -1262,7 +1262,7 @@ if ((STORY_1_SHOW == 0) & (CARRER_WIN.activeInHierarchy == true) & (BUSY_WIN == 
         & (MESSAGES_PRIORITET_1 == 0) & (MESSAGES_PRIORITET_3 == 0) & !DAILY_BONUS.activeInHierarchy & (PLAYER_LEVEL == 15))
         {
             STORY_MESSAGE6.SetActive(true);
-            AudioSource.PlayClipAtPoint(LETTER, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+            AudioSource.PlayClipAtPoint(LETTER, Camera.main.transform.position);
             CARRER_WIN.SetActive(false);
             BUSY_WIN = 1;
             STORY_6_SHOW = 1;
@@ -1272,7 +1272,7 @@ if ((STORY_1_SHOW == 0) & (CARRER_WIN.activeInHierarchy == true) & (BUSY_WIN == 
         & (MESSAGES_PRIORITET_1 == 0) & (MESSAGES_PRIORITET_3 == 0) & !DAILY_BONUS.activeInHierarchy & (PLAYER_LEVEL == 20))
         {
             STORY_MESSAGE7.SetActive(true);
-            AudioSource.PlayClipAtPoint(LETTER, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+            AudioSource.PlayClipAtPoint(LETTER, Camera.main.transform.position);
             CARRER_WIN.SetActive(false);
             BUSY_WIN = 1;
             STORY_7_SHOW = 1;
@@ -1282,7 +1282,7 @@ if ((STORY_1_SHOW == 0) & (CARRER_WIN.activeInHierarchy == true) & (BUSY_WIN == 
         & (MESSAGES_PRIORITET_1 == 0) & (MESSAGES_PRIORITET_3 == 0) & !DAILY_BONUS.activeInHierarchy & (PLAYER_LEVEL == 25))
         {
             STORY_MESSAGE8.SetActive(true);
-            AudioSource.PlayClipAtPoint(LETTER, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+            AudioSource.PlayClipAtPoint(LETTER, Camera.main.transform.position);
             CARRER_WIN.SetActive(false);
             BUSY_WIN = 1;
             STORY_8_SHOW = 1;
@@ -1293,7 +1293,7 @@ if ((STORY_1_SHOW == 0) & (CARRER_WIN.activeInHierarchy == true) & (BUSY_WIN == 
         & (MESSAGES_PRIORITET_1 == 0) & (MESSAGES_PRIORITET_3 == 0) & !DAILY_BONUS.activeInHierarchy & (CHECK_FINISH.FINISH_CARGO != 0))
         {
             STORY_MESSAGE9.SetActive(true);
-            AudioSource.PlayClipAtPoint(LETTER, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+            AudioSource.PlayClipAtPoint(LETTER, Camera.main.transform.position);
             CARRER_WIN.SetActive(false);
             BUSY_WIN = 1;
             STORY_9_SHOW = 1;
@@ -1304,7 +1304,7 @@ if ((STORY_1_SHOW == 0) & (CARRER_WIN.activeInHierarchy == true) & (BUSY_WIN == 
         & (MESSAGES_PRIORITET_1 == 0) & (MESSAGES_PRIORITET_3 == 0) & !DAILY_BONUS.activeInHierarchy & (DRIVER1_ != 0))
         {
             STORY_MESSAGE10.SetActive(true);
-            AudioSource.PlayClipAtPoint(LETTER, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+            AudioSource.PlayClipAtPoint(LETTER, Camera.main.transform.position);
             CARRER_WIN.SetActive(false);
             BUSY_WIN = 1;
             STORY_10_SHOW = 1;
@@ -1314,7 +1314,7 @@ if ((STORY_1_SHOW == 0) & (CARRER_WIN.activeInHierarchy == true) & (BUSY_WIN == 
         & (MESSAGES_PRIORITET_1 == 0) & (MESSAGES_PRIORITET_3 == 0) & !DAILY_BONUS.activeInHierarchy & (DRIVER2_ != 0))
         {
             STORY_MESSAGE11.SetActive(true);
-            AudioSource.PlayClipAtPoint(LETTER, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+            AudioSource.PlayClipAtPoint(LETTER, Camera.main.transform.position);
             CARRER_WIN.SetActive(false);
             BUSY_WIN = 1;
             STORY_11_SHOW = 1;
@@ -1324,7 +1324,7 @@ if ((STORY_1_SHOW == 0) & (CARRER_WIN.activeInHierarchy == true) & (BUSY_WIN == 
         & (MESSAGES_PRIORITET_1 == 0) & (MESSAGES_PRIORITET_3 == 0) & !DAILY_BONUS.activeInHierarchy & (DRIVER3_ != 0))
         {
             STORY_MESSAGE12.SetActive(true);
-            AudioSource.PlayClipAtPoint(LETTER, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+            AudioSource.PlayClipAtPoint(LETTER, Camera.main.transform.position);
             CARRER_WIN.SetActive(false);
             BUSY_WIN = 1;
             STORY_12_SHOW = 1;
@@ -1334,7 +1334,7 @@ if ((STORY_1_SHOW == 0) & (CARRER_WIN.activeInHierarchy == true) & (BUSY_WIN == 
         & (MESSAGES_PRIORITET_1 == 0) & (MESSAGES_PRIORITET_3 == 0) & !DAILY_BONUS.activeInHierarchy & (DRIVER4_ != 0))
         {
             STORY_MESSAGE13.SetActive(true);
-            AudioSource.PlayClipAtPoint(LETTER, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+            AudioSource.PlayClipAtPoint(LETTER, Camera.main.transform.position);
             CARRER_WIN.SetActive(false);
             BUSY_WIN = 1;
             STORY_13_SHOW = 1;
@@ -1345,7 +1345,7 @@ if ((STORY_1_SHOW == 0) & (CARRER_WIN.activeInHierarchy == true) & (BUSY_WIN == 
         & (MESSAGES_PRIORITET_1 == 0) & (MESSAGES_PRIORITET_3 == 0) & !DAILY_BONUS.activeInHierarchy & (PLAYER_LEVEL == 6))
         {
             STORY_MESSAGE14.SetActive(true);
-            AudioSource.PlayClipAtPoint(LETTER, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+            AudioSource.PlayClipAtPoint(LETTER, Camera.main.transform.position);
             CARRER_WIN.SetActive(false);
             BUSY_WIN = 1;
             STORY_14_SHOW = 1;
@@ -1355,7 +1355,7 @@ if ((STORY_1_SHOW == 0) & (CARRER_WIN.activeInHierarchy == true) & (BUSY_WIN == 
         & (MESSAGES_PRIORITET_1 == 0) & (MESSAGES_PRIORITET_3 == 0) & !DAILY_BONUS.activeInHierarchy & (PLAYER_LEVEL == 12))
         {
             STORY_MESSAGE15.SetActive(true);
-            AudioSource.PlayClipAtPoint(LETTER, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+            AudioSource.PlayClipAtPoint(LETTER, Camera.main.transform.position);
             CARRER_WIN.SetActive(false);
             BUSY_WIN = 1;
             STORY_15_SHOW = 1;
@@ -1365,7 +1365,7 @@ if ((STORY_1_SHOW == 0) & (CARRER_WIN.activeInHierarchy == true) & (BUSY_WIN == 
         & (MESSAGES_PRIORITET_1 == 0) & (MESSAGES_PRIORITET_3 == 0) & !DAILY_BONUS.activeInHierarchy & (PLAYER_LEVEL == 15))
         {
             STORY_MESSAGE16.SetActive(true);
-            AudioSource.PlayClipAtPoint(LETTER, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+            AudioSource.PlayClipAtPoint(LETTER, Camera.main.transform.position);
             CARRER_WIN.SetActive(false);
             BUSY_WIN = 1;
             STORY_16_SHOW = 1;
@@ -1375,7 +1375,7 @@ if ((STORY_1_SHOW == 0) & (CARRER_WIN.activeInHierarchy == true) & (BUSY_WIN == 
         & (MESSAGES_PRIORITET_1 == 0) & (MESSAGES_PRIORITET_3 == 0) & !DAILY_BONUS.activeInHierarchy & (PLAYER_LEVEL == 21))
         {
             STORY_MESSAGE17.SetActive(true);
-            AudioSource.PlayClipAtPoint(LETTER, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+            AudioSource.PlayClipAtPoint(LETTER, Camera.main.transform.position);
             CARRER_WIN.SetActive(false);
             BUSY_WIN = 1;
             STORY_17_SHOW = 1;
@@ -1386,7 +1386,7 @@ if ((STORY_1_SHOW == 0) & (CARRER_WIN.activeInHierarchy == true) & (BUSY_WIN == 
         & (MESSAGES_PRIORITET_1 == 0) & (MESSAGES_PRIORITET_3 == 0) & !DAILY_BONUS.activeInHierarchy & (CAR2_BYUED != 0))
         {
             STORY_MESSAGE18.SetActive(true);
-            AudioSource.PlayClipAtPoint(LETTER, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+            AudioSource.PlayClipAtPoint(LETTER, Camera.main.transform.position);
             CARRER_WIN.SetActive(false);
             BUSY_WIN = 1;
             STORY_18_SHOW = 1;
@@ -1396,7 +1396,7 @@ if ((STORY_1_SHOW == 0) & (CARRER_WIN.activeInHierarchy == true) & (BUSY_WIN == 
         & (MESSAGES_PRIORITET_1 == 0) & (MESSAGES_PRIORITET_3 == 0) & !DAILY_BONUS.activeInHierarchy & (CAR3_BYUED != 0))
         {
             STORY_MESSAGE19.SetActive(true);
-            AudioSource.PlayClipAtPoint(LETTER, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+            AudioSource.PlayClipAtPoint(LETTER, Camera.main.transform.position);
             CARRER_WIN.SetActive(false);
             BUSY_WIN = 1;
             STORY_19_SHOW = 1;
@@ -1406,7 +1406,7 @@ if ((STORY_1_SHOW == 0) & (CARRER_WIN.activeInHierarchy == true) & (BUSY_WIN == 
         & (MESSAGES_PRIORITET_1 == 0) & (MESSAGES_PRIORITET_3 == 0) & !DAILY_BONUS.activeInHierarchy & (CAR4_BYUED != 0))
         {
             STORY_MESSAGE20.SetActive(true);
-            AudioSource.PlayClipAtPoint(LETTER, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+            AudioSource.PlayClipAtPoint(LETTER, Camera.main.transform.position);
             CARRER_WIN.SetActive(false);
             BUSY_WIN = 1;
             STORY_20_SHOW = 1;
@@ -1801,7 +1801,7 @@ if (hit.collider.gameObject == STORY_MESSAGE20_OK)
                         PlayerPrefs.SetInt("LEVEL", PLAYER_LEVEL);
                         PlayerPrefs.SetInt("FUEL", PLAYER_FUEL);
                         PlayerPrefs.SetInt("ALL_CARGOS", ALL_CARGOS);
-                        AudioSource.PlayClipAtPoint(CLICK, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+                        AudioSource.PlayClipAtPoint(CLICK, Camera.main.transform.position);
                         MESSAGES_PRIORITET_1 = 0;
                         DOSTAVKA_WIN.SetActive(false);
                         MAIN_MENU_WIN.SetActive(false);
@@ -2393,11 +2393,11 @@ if (Input.GetMouseButtonUp(0))
 var ray = Camera.main.ScreenPointToRay(Input.mousePosition);
                 if (Physics.Raycast(ray,out hit))
                 {
-AudioSource.PlayClipAtPoint(CLICK, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+AudioSource.PlayClipAtPoint(CLICK, Camera.main.transform.position);
 
 if (hit.collider.gameObject == CARRER_BUTTOn)
                     {
-                        AudioSource.PlayClipAtPoint(POPUP, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+                        AudioSource.PlayClipAtPoint(POPUP, Camera.main.transform.position);
                         START_NEW_CARRER.SetActive(true);
                         BUSY_WIN = 1;
                         return;
@@ -2492,7 +2492,7 @@ var ray = Camera.main.ScreenPointToRay(Input.mousePosition);
                 {
 if (hit.collider.gameObject == BASE1)
                     {
-                        AudioSource.PlayClipAtPoint(BASE_SND, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+                        AudioSource.PlayClipAtPoint(BASE_SND, Camera.main.transform.position);
                         SELECT_BASE = 1;
                         REWARD_MULTIPLIER = 1;
                         TARGET_PARTICLE.transform.position = BASE1.gameObject.transform.position;
@@ -2503,7 +2503,7 @@ if (hit.collider.gameObject == BASE2)
                         {
                             CARRER_WIN.SetActive(false);
                             BUSY_WIN = 1;
-                            AudioSource.PlayClipAtPoint(BASE_NO_SND, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+                            AudioSource.PlayClipAtPoint(BASE_NO_SND, Camera.main.transform.position);
                             NOT_AVIABLE.SetActive(true);
                             NOT_AVIABLE_NEED_LEVEL3.SetActive(true);
                             NOT_AVIABLE_NEED_LEVEL6.SetActive(false);
@@ -2516,7 +2516,7 @@ if (hit.collider.gameObject == BASE2)
                         }
                         else
                         {
-                            AudioSource.PlayClipAtPoint(BASE_SND, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+                            AudioSource.PlayClipAtPoint(BASE_SND, Camera.main.transform.position);
                             REWARD_MULTIPLIER = 1.4f;
                             TARGET_PARTICLE.transform.position = BASE2.gameObject.transform.position;
                             SELECT_BASE = 2;
@@ -2527,7 +2527,7 @@ if (hit.collider.gameObject == BASE3)
                         if (PLAYER_LEVEL < 6)
                         {
                             BUSY_WIN = 1;
-                            AudioSource.PlayClipAtPoint(BASE_NO_SND, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+                            AudioSource.PlayClipAtPoint(BASE_NO_SND, Camera.main.transform.position);
                             NOT_AVIABLE.SetActive(true);
                             CARRER_WIN.SetActive(false);
                             NOT_AVIABLE_NEED_LEVEL3.SetActive(false);
@@ -2541,7 +2541,7 @@ if (hit.collider.gameObject == BASE3)
                         }
                         else
                         {
-                            AudioSource.PlayClipAtPoint(BASE_SND, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+                            AudioSource.PlayClipAtPoint(BASE_SND, Camera.main.transform.position);
                             REWARD_MULTIPLIER = 1.5f;
                             TARGET_PARTICLE.transform.position = BASE3.gameObject.transform.position;
                             SELECT_BASE = 3;
@@ -2552,7 +2552,7 @@ if (hit.collider.gameObject == BASE4)
                         if (PLAYER_LEVEL < 9)
                         {
                             BUSY_WIN = 1;
-                            AudioSource.PlayClipAtPoint(BASE_NO_SND, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+                            AudioSource.PlayClipAtPoint(BASE_NO_SND, Camera.main.transform.position);
                             NOT_AVIABLE.SetActive(true);
                             CARRER_WIN.SetActive(false);
                             NOT_AVIABLE_NEED_LEVEL3.SetActive(false);
@@ -2566,7 +2566,7 @@ if (hit.collider.gameObject == BASE4)
                         }
                         else
                         {
-                            AudioSource.PlayClipAtPoint(BASE_SND, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+                            AudioSource.PlayClipAtPoint(BASE_SND, Camera.main.transform.position);
                             REWARD_MULTIPLIER = 1.75f;
                             TARGET_PARTICLE.transform.position = BASE4.gameObject.transform.position;
                             SELECT_BASE = 4;
@@ -2577,7 +2577,7 @@ if (hit.collider.gameObject == BASE5)
                         if (PLAYER_LEVEL < 12)
                         {
                             BUSY_WIN = 1;
-                            AudioSource.PlayClipAtPoint(BASE_NO_SND, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+                            AudioSource.PlayClipAtPoint(BASE_NO_SND, Camera.main.transform.position);
                             NOT_AVIABLE.SetActive(true);
                             CARRER_WIN.SetActive(false);
                             NOT_AVIABLE_NEED_LEVEL3.SetActive(false);
@@ -2591,7 +2591,7 @@ if (hit.collider.gameObject == BASE5)
                         }
                         else
                         {
-                            AudioSource.PlayClipAtPoint(BASE_SND, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+                            AudioSource.PlayClipAtPoint(BASE_SND, Camera.main.transform.position);
                             REWARD_MULTIPLIER = 1.85f;
                             TARGET_PARTICLE.transform.position = BASE5.gameObject.transform.position;
                             SELECT_BASE = 5;
@@ -2602,7 +2602,7 @@ if (hit.collider.gameObject == BASE6)
                         if (PLAYER_LEVEL < 15)
                         {
                             BUSY_WIN = 1;
-                            AudioSource.PlayClipAtPoint(BASE_NO_SND, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+                            AudioSource.PlayClipAtPoint(BASE_NO_SND, Camera.main.transform.position);
                             NOT_AVIABLE.SetActive(true);
                             CARRER_WIN.SetActive(false);
                             NOT_AVIABLE_NEED_LEVEL3.SetActive(false);
@@ -2616,7 +2616,7 @@ if (hit.collider.gameObject == BASE6)
                         }
                         else
                         {
-                            AudioSource.PlayClipAtPoint(BASE_SND, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+                            AudioSource.PlayClipAtPoint(BASE_SND, Camera.main.transform.position);
                             REWARD_MULTIPLIER = 2;
                             TARGET_PARTICLE.transform.position = BASE6.gameObject.transform.position;
                             SELECT_BASE = 6;
@@ -2627,7 +2627,7 @@ if (hit.collider.gameObject == BASE7)
                         if (PLAYER_LEVEL < 18)
                         {
                             BUSY_WIN = 1;
-                            AudioSource.PlayClipAtPoint(BASE_NO_SND, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+                            AudioSource.PlayClipAtPoint(BASE_NO_SND, Camera.main.transform.position);
                             NOT_AVIABLE.SetActive(true);
                             CARRER_WIN.SetActive(false);
                             NOT_AVIABLE_NEED_LEVEL3.SetActive(false);
@@ -2641,7 +2641,7 @@ if (hit.collider.gameObject == BASE7)
                         }
                         else
                         {
-                            AudioSource.PlayClipAtPoint(BASE_SND, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+                            AudioSource.PlayClipAtPoint(BASE_SND, Camera.main.transform.position);
                             REWARD_MULTIPLIER = 2.5f;
                             TARGET_PARTICLE.transform.position = BASE7.gameObject.transform.position;
                             SELECT_BASE = 7;
@@ -2652,7 +2652,7 @@ if (hit.collider.gameObject == BASE8)
                         if (PLAYER_LEVEL < 21)
                         {
                             BUSY_WIN = 1;
-                            AudioSource.PlayClipAtPoint(BASE_NO_SND, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+                            AudioSource.PlayClipAtPoint(BASE_NO_SND, Camera.main.transform.position);
                             NOT_AVIABLE.SetActive(true);
                             CARRER_WIN.SetActive(false);
                             NOT_AVIABLE_NEED_LEVEL3.SetActive(false);
@@ -2666,7 +2666,7 @@ if (hit.collider.gameObject == BASE8)
                         }
                         else
                         {
-                            AudioSource.PlayClipAtPoint(BASE_SND, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+                            AudioSource.PlayClipAtPoint(BASE_SND, Camera.main.transform.position);
                             REWARD_MULTIPLIER = 2.8f;
                             TARGET_PARTICLE.transform.position = BASE8.gameObject.transform.position;
                             SELECT_BASE = 8;
@@ -2753,7 +2753,7 @@ if (hit.collider.gameObject == FILL_FUEL_OBJ & PLAYER_FUEL < 100 & BUSY_WIN == 0
                     {
                         PLAYER_MONEY -= 60;
                         FILLED = 10;
-                        AudioSource.PlayClipAtPoint(FILL_FUEL, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+                        AudioSource.PlayClipAtPoint(FILL_FUEL, Camera.main.transform.position);
                         PLAYER_FUEL += 10;
                         if (PLAYER_FUEL > 100)
                         {
@@ -3022,7 +3022,7 @@ if (hit.collider.gameObject == CARRER_START_GAME & BUSY_WIN == 0 & LOW_FUEL_WARN
         & !CARGO_CLOSED.activeInHierarchy 
         & ENERGY_PLAYER > 19)
                     {
-                        AudioSource.PlayClipAtPoint(START_GAME_SND, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z));
+                        AudioSource.PlayClipAtPoint(START_GAME_SND, Camera.main.transform.position);
                         CARRER_WIN.SetActive(false);
                         MAIN_MENU_WIN.SetActive(false);
                         LOADING_SCREEN.SetActive(true);

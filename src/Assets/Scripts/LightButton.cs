@@ -40,7 +40,7 @@ public class LightButton : MonoBehaviour {
 								gameObject.renderer.material.color = Color.white;
 							}
 						
-						AudioSource.PlayClipAtPoint(Click, new Vector3(Cameras.transform.position.x, Cameras.transform.position.y, Cameras.transform.position.z));
+						AudioSource.PlayClipAtPoint(Click, Cameras.transform.position);
 						
 						CarControllerV2.headLightsOn = LIGHT_Control;
 					}

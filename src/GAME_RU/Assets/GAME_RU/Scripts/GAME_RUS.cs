@@ -194,7 +194,7 @@ public class GAME_RUS : MonoBehaviour {
 			GUI.SetActive(false);
 			MOBILE_GUi.SetActive(false);
 			BUSY = 1;
-			AudioSource.PlayClipAtPoint(SMS, new Vector3 (Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z)); 
+			AudioSource.PlayClipAtPoint(SMS, Camera.main.transform.position); 
 			FASTER_MODE = 1;
 			FASTER_CARGO = REWARG_CARGO * 20 / 100;
 			NEED_FASTER_IMG.SetActive(true);
@@ -480,7 +480,7 @@ public class GAME_RUS : MonoBehaviour {
 		//если выполнен финиш - рапортуем об этом и отрабатываем событие финиша
 		if(CHECK_FINISH.FINISH_CARGO == 1){
 			CHECK_FINISH.FINISH_CARGO = 2;
-			AudioSource.PlayClipAtPoint(FINISH_SOUND, new Vector3 (Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z)); 
+			AudioSource.PlayClipAtPoint(FINISH_SOUND, Camera.main.transform.position); 
 			WAYPOINT.SetActive(false);
 			GUI.SetActive(false);
 			MOBILE_GUi.SetActive(false);
@@ -524,7 +524,7 @@ public class GAME_RUS : MonoBehaviour {
 		}
 		
 		if(SLOW_MO == 1){
-			AudioSource.PlayClipAtPoint(ECHO, new Vector3 (Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z)); 
+			AudioSource.PlayClipAtPoint(ECHO, Camera.main.transform.position); 
 			slow_mo_time = 1.0f;
 			SLOW_MO = 0;
 		}
@@ -563,7 +563,7 @@ public class GAME_RUS : MonoBehaviour {
 			failed_delay = 0.5f;
 			PC.enabled = true;
 			PC2.enabled = true;	
-			AudioSource.PlayClipAtPoint(FALIED_SND, new Vector3 (Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z)); 
+			AudioSource.PlayClipAtPoint(FALIED_SND, Camera.main.transform.position); 
 			CARGO_LOST = 2;
 			Time.timeScale = 0.1f;
 			CLOCK_TIME = 0;
@@ -576,7 +576,7 @@ public class GAME_RUS : MonoBehaviour {
 			failed_delay = 0.5f;
 			PC.enabled = true;
 			PC2.enabled = true;	
-			AudioSource.PlayClipAtPoint(FALIED_SND, new Vector3 (Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z)); 
+			AudioSource.PlayClipAtPoint(FALIED_SND, Camera.main.transform.position); 
 			CARGO_LOST = 2;
 			Time.timeScale = 0.1f;
 			MAIN_MENU_RUS.F_NEUSTOYKA = NEUSTOYKA;
@@ -588,7 +588,7 @@ public class GAME_RUS : MonoBehaviour {
 			GUI.SetActive(false);
 			MOBILE_GUi.SetActive(false);
 			Time.timeScale = 0.2f;
-			AudioSource.PlayClipAtPoint(FUEL_OUT_SND, new Vector3 (Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z)); 
+			AudioSource.PlayClipAtPoint(FUEL_OUT_SND, Camera.main.transform.position); 
 			WAYPOINT.SetActive(false);
 			FUEL_IS_OUT = 2;
 			FUEL_OUT_IMG.SetActive(true);
@@ -597,7 +597,7 @@ public class GAME_RUS : MonoBehaviour {
 		//обрабокта нажатия курсора
 		if(Input.GetMouseButtonUp(0)) 
         { 
-			AudioSource.PlayClipAtPoint(CLICK, new Vector3 (Camera.main.transform.position.x, Camera.main.transform.position.y, Camera.main.transform.position.z)); 
+			AudioSource.PlayClipAtPoint(CLICK, Camera.main.transform.position); 
 		
 			//запускаем луч
             Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition); 
