@@ -291,7 +291,7 @@ int PLAYER_TIME_RAND;
 int SELECT_CAR;
 float FILLED;
 int LOW_FUEL_WARNING;
-int FIRTS_LAUNCH;
+int FIRST_LAUNCH;
 int CONTINUE_;
 
 int OLD_DAY;
@@ -346,9 +346,9 @@ PC.enabled=false;
 
 
 
-FIRTS_LAUNCH = PlayerPrefs.GetInt("FIRTS");
+FIRST_LAUNCH = PlayerPrefs.GetInt("FIRTS");
         
-        if (FIRTS_LAUNCH == 0)
+        if (FIRST_LAUNCH == 0)
         {
             
             PlayerPrefs.SetInt("STORY_1", 0);
@@ -2415,7 +2415,7 @@ if (hit.collider.gameObject == CARRER_BUTTOn)
                     if (hit.collider.gameObject == NEW_CARRER_OK & BUSY_WIN == 1)
                     {
                         PlayerPrefs.SetInt("FIRTS", 0);
-                        FIRTS_LAUNCH = 0;
+                        FIRST_LAUNCH = 0;
 
                         RESET_ALL();
                         CONTINUE_ = 1;
